@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<p>Sorry, the payment could not be processed.</p>

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="PaymentGateway_ResultPNBDirect" %>
+<form id="frmPNBDirect" runat="server"><div id="divTransactionStatus" runat="server"></div></form>
